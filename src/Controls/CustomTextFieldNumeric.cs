@@ -1,0 +1,11 @@
+namespace IxlaRex.Controls
+{
+    public class CustomTextFieldNumeric : UraniumUI.Material.Controls.TextField
+    {
+        public CustomTextFieldNumeric() : base()
+        {
+
+        }
+
+    }
+}

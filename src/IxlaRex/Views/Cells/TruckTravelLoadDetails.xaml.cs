@@ -1,0 +1,20 @@
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
+using Microsoft.Maui.Layouts;
+using IxlaRex.Helpers;
+using IxlaRex.Models;
+using IxlaRex.Services;
+using IxlaRex.ViewModels;
+using IxlaRex.Views.Templates;
+using WsGestflota;
+
+namespace IxlaRex.Views.Cells;
+
+[XamlCompilation(XamlCompilationOptions.Compile)]
+public partial class TruckTravelLoadDetails : ContentView
+{
+	public TruckTravelLoadDetails()
+	{
+		InitializeComponent();
+	}
+}
