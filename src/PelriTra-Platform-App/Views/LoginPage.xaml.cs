@@ -1,6 +1,5 @@
 using IxlaRex.Services;
 using IxlaRex.ViewModels;
-using Maui.Android.InAppUpdates.Extensions;
 
 namespace IxlaRex.Views;
 

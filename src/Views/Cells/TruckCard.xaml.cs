@@ -1,5 +1,4 @@
 using IxlaRex.Helpers.Converters;
-using IxlaRex.IServices;
 using WsGestflota;
 
 namespace IxlaRex.Views.Cells;

@@ -1,5 +1,4 @@
 using CommunityToolkit.Maui.Converters;
-using CommunityToolkit.Maui.Core.Primitives;
 using IxlaRex.Models;
 using IxlaRex.ViewModels;
 

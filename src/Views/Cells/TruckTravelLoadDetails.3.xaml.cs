@@ -4,11 +4,6 @@ namespace IxlaRex.Views.Cells;
 
 public partial class TruckTravelLoadDetails : ContentView
 {
-    public TruckTravelLoadDetails()
-    {
-        InitializeComponent();
-    }
-
     private static View BuildLoadPlacesSection()
     {
         var layout = new VerticalStackLayout();

@@ -1,4 +1,3 @@
-using InputKit.Shared.Controls;
 using IxlaRex.ViewModels;
 using UraniumUI.Material.Controls;
 
@@ -7,7 +6,6 @@ namespace IxlaRex.Views.Cells;
 public partial class TruckTravelLoadDetails : ContentView
 {
     private readonly LocalizationResourceManager _localizer = LocalizationResourceManager.Instance;
-    public TruckTravelLoadDetails() => InitializeComponent();
 
     private void FechaRealizado_Tapped(object sender, TappedEventArgs e)
     {

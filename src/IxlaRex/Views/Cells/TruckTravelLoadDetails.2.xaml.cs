@@ -1,10 +1,6 @@
-using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Controls.Xaml;
-using IxlaRex.Events;
 using IxlaRex.Models;
 using IxlaRex.ViewModels;
-using IxlaRex.Views.CustomViews;
-using IxlaRex.Views.Pages;
 #if ANDROID
 using Android.App;
 using Android.Content;

@@ -5,7 +5,6 @@ using IxlaRex.Helpers;
 using IxlaRex.Models;
 using IxlaRex.Services;
 using IxlaRex.ViewModels;
-using IxlaRex.Views.Templates;
 using WsGestflota;
 
 namespace IxlaRex.Views.Cells;
@@ -13,8 +12,4 @@ namespace IxlaRex.Views.Cells;
 [XamlCompilation(XamlCompilationOptions.Compile)]
 public partial class TruckTravelLoadDetails : ContentView
 {
-	public TruckTravelLoadDetails()
-	{
-		InitializeComponent();
-	}
 }
