@@ -20,7 +20,7 @@ namespace IxlaRex.ViewModels
         string lblTitulo;
 
         // properties
-        private NetworkAccess _accessType = Connectivity.Current.NetworkAccess;
+        private NetworkAccess _accessType => Connectivity.Current.NetworkAccess;
         private readonly LocalizationResourceManager _localizer = LocalizationResourceManager.Instance;
         public ObservableCollection<SegurosGroup> Seguros { get; } = [];
 

@@ -24,7 +24,7 @@ namespace IxlaRex.ViewModels
         private List<WsGestflota.Camion> CamionesOriginales = [];
 
         // properties
-        private NetworkAccess _accessType = Connectivity.Current.NetworkAccess;
+        private NetworkAccess _accessType => Connectivity.Current.NetworkAccess;
         public readonly LocalizationResourceManager _localizer = LocalizationResourceManager.Instance;
         public ObservableCollection<Camion> Camiones { get; private set; } = [];
 

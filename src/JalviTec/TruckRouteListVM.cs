@@ -25,7 +25,7 @@ namespace IxlaRex.ViewModels
         bool isInProgress;
 
         // properties
-        private NetworkAccess _accessType = Connectivity.Current.NetworkAccess;
+        private NetworkAccess _accessType => Connectivity.Current.NetworkAccess;
         public readonly LocalizationResourceManager _localizer = LocalizationResourceManager.Instance;
         public ObservableCollection<ZDetalleDTO> RutasCamion { get; } = [];
 

@@ -16,7 +16,7 @@ public partial class LoginVM : BaseVM
     private readonly GFService _servicio;
     private readonly App _app;
 
-    private NetworkAccess _accessType = Connectivity.Current.NetworkAccess;
+    private NetworkAccess _accessType => Connectivity.Current.NetworkAccess;
 
     [ObservableProperty]
     private string codUsuario;

@@ -24,7 +24,7 @@ public partial class TruckCardsVM : BaseVM
 
     public LocalizationResourceManager LocalizationResourceManager { get; }
 
-    private NetworkAccess _accessType = Connectivity.Current.NetworkAccess;
+    private NetworkAccess _accessType => Connectivity.Current.NetworkAccess;
     private readonly LocalizationResourceManager _localizer = LocalizationResourceManager.Instance;
 
     public TruckCardsVM(GFService servicio)

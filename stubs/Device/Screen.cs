@@ -117,7 +117,7 @@ public class Screen(Func<bool>? asking = null)
             case Label l: list.Add(l.Text); break;
         }
         list.Add(x.GetValueOrDefault(e));
-        if (e is ImageButton { Source: FileImageSource f }) list.Add(Path.GetFileNameWithoutExtension(f.File));
+        if (((e as ImageButton)?.Source ?? (e as Image)?.Source) is FileImageSource f) list.Add(Path.GetFileNameWithoutExtension(f.File));
         if (e is CheckBox) list.Add(e.ClassId);
         if (TapOf(e) != null && e is not Label && !IsField(e)) list.Add(Texts(e));
         list.Add(e.GetType().Name);
@@ -183,7 +183,7 @@ public class Screen(Func<bool>? asking = null)
         var tap = TapOf(e) != null ? " (tap)" : "";
         return e switch
         {
-            Material.TextField t => $"field {name} = {Value(t.Text, t.IsPassword)}{(t.IsReadOnly ? " (read-only)" : "")}{tap}",
+            Material.TextField t => $"field {name} = {Value(t.Text, t.IsPassword)}{(t.IsReadOnly ? " (read-only)" : "")}{tap}{Invalid(t)}",
             Entry en => $"field {name} = {Value(en.Text, en.IsPassword)}{(en.IsReadOnly ? " (read-only)" : "")}{tap}",
             InputView i => $"field {name} = {i.Text}{tap}",
             Picker or Material.PickerField => $"picker {name} = {(e as Picker)?.SelectedItem ?? (e as Material.PickerField)?.SelectedItem} (of {string.Join(", ", PickerItems(e))})",
@@ -193,10 +193,15 @@ public class Screen(Func<bool>? asking = null)
             Material.CheckBox c => $"[{(c.IsChecked ? "x" : " ")}] {name}",
             Label l => string.IsNullOrEmpty(l.Text) ? null : tap == "" || inItem ? l.Text : $"tap {l.Text}",
             ActivityIndicator { IsRunning: true } => "(busy)",
+            Image when inItem => $"({name})",
             _ when tap != "" && !inItem => $"tap {name}",
             _ => null,
         };
     }
+
+    /// <summary>The message of the first validation that the typed text fails, shown under the field.</summary>
+    static string Invalid(Material.TextField t) =>
+        !string.IsNullOrEmpty(t.Text) && t.Validations.FirstOrDefault(v => !v.Validate(t.Text)) is { } v ? $" ! {v.Message}" : "";
 
     static string Value(string? text, bool password) => password ? new string('*', text?.Length ?? 0) : text ?? "";
 
@@ -265,7 +270,7 @@ public class Screen(Func<bool>? asking = null)
         if (Eq(direction, "down"))
         {
             var r = Visible(root).OfType<RefreshView>().FirstOrDefault() ?? throw new ScreenException("nothing to refresh");
-            r.IsRefreshing = true;
+            ((IRefreshView)r).IsRefreshing = true;
             return;
         }
         if (!Enum.TryParse<SwipeDirection>(direction, true, out var d) || d is not (SwipeDirection.Left or SwipeDirection.Right))

@@ -15,6 +15,6 @@ public partial class InsurancesPage : ContentPage
     protected override async void OnAppearing()
     {
         base.OnAppearing();
-        await _vm.ObtenerSegurosCamion();
+        await _vm.RefreshCommand.ExecuteAsync(null);
     }
 }

@@ -15,6 +15,6 @@ public partial class PinCardsPage : ContentPage
     protected override async void OnAppearing()
     {
         base.OnAppearing();
-        await _vm.ObtenerTarjetasCamion();
+        await _vm.RefreshCommand.ExecuteAsync(null);
     }
 }

@@ -47,6 +47,7 @@ public partial class TruckInfoTravelPage : ContentPage
 		{
             _division = viewModel.Camion.Division;
             _idCamion = viewModel.Camion.Id;
+            CargarMenu();
 
             // Mostramos la info solo de uno de los dos
             travelDetailsLoad.IsVisible = viewModel.InfoViaje.TipusMov == "C";

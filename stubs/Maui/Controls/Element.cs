@@ -14,6 +14,12 @@ namespace Microsoft.Maui
 
     /// <summary>What a layout holds.</summary>
     public interface IView { }
+
+    /// <summary>The pull-to-refresh view as its platform handler sees it: a person's pull sets IsRefreshing, bindings kept.</summary>
+    public interface IRefreshView
+    {
+        bool IsRefreshing { get; set; }
+    }
 }
 
 namespace Microsoft.Maui.Controls

@@ -219,7 +219,7 @@ public class ScrollView : View
 }
 
 /// <summary>Pull to refresh: IsRefreshing turning true runs Command.</summary>
-public class RefreshView : ContentView
+public class RefreshView : ContentView, IRefreshView
 {
     public static readonly BP IsRefreshingProperty = BP.Create(nameof(IsRefreshing), typeof(bool), typeof(RefreshView), false, BindingMode.TwoWay,
         propertyChanged: (b, _, n) =>
@@ -230,6 +230,7 @@ public class RefreshView : ContentView
 
     public bool IsRefreshing { get => (bool)GetValue(IsRefreshingProperty); set => SetValue(IsRefreshingProperty, value); }
     public ICommand Command { get => (ICommand)GetValue(CommandProperty); set => SetValue(CommandProperty, value); }
+    bool IRefreshView.IsRefreshing { get => IsRefreshing; set => SetLayer(IsRefreshingProperty, value, Layer.Local, fromBinding: false); }
 }
 
 public interface IGestureRecognizer { }
