@@ -1,6 +1,5 @@
 // Stand-in for the Android phone's screen and touch: finds what the app shows in the visual tree, prints it as text,
 // and types, taps, picks and swipes on it as a person would. The device and the tests drive the app through it.
-using System.Collections;
 using System.Reflection;
 using Maui.StandIn;
 using Microsoft.Maui;

@@ -43,7 +43,6 @@ public sealed class FleetState
     readonly Dictionary<string, InfoDispositivo> _devices = [];
     readonly List<LogLine> _logs = [];
 
-    public IReadOnlyDictionary<string, DeviceToken> DeviceTokens => _tokens;
     public bool IsTokenOpen(string user, string token) => _tokens.TryGetValue(token, out var t) && t.User == user && t.Open;
     public int NotificationCount(string token) => _notifications.GetValueOrDefault(token);
     public InfoDispositivo DeviceInfo(string user) => _devices.GetValueOrDefault(user);

@@ -19,9 +19,8 @@ public sealed class XamlGenerator : IIncrementalGenerator
 
     static readonly Dictionary<string, string[]> Namespaces = new()
     {
-        ["http://schemas.microsoft.com/dotnet/2021/maui"] = new[] { "Microsoft.Maui.Controls", "Microsoft.Maui.Controls.Shapes" },
-        ["http://schemas.microsoft.com/dotnet/2022/maui/toolkit"] =
-            new[] { "CommunityToolkit.Maui.Views", "CommunityToolkit.Maui.Behaviors", "CommunityToolkit.Maui.Converters" },
+        ["http://schemas.microsoft.com/dotnet/2021/maui"] = new[] { "Microsoft.Maui.Controls" },
+        ["http://schemas.microsoft.com/dotnet/2022/maui/toolkit"] = new[] { "CommunityToolkit.Maui.Views" },
         ["http://schemas.enisn-projects.io/dotnet/maui/uraniumui/material"] = new[] { "UraniumUI.Material.Controls" },
     };
 

@@ -18,7 +18,6 @@ public partial class InfoViaje : ObservableObject
     string alturaMax;
 
     public int Anodoc { get; set; }
-    public int NumMov { get; set; }
     public string NumMovs { get; set; }
     public string NumOrd { get; set; }
     public int NumCarga { get; set; }

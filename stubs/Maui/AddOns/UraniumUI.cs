@@ -13,7 +13,7 @@ namespace UraniumUI.Material.Controls;
 public class TextField : View
 {
     public static readonly BindableProperty TextProperty = BindableProperty.Create(nameof(Text), typeof(string), typeof(TextField), null, BindingMode.TwoWay,
-        propertyChanged: (b, o, n) => ((TextField)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)o, (string)n)));
+        propertyChanged: (b, _, n) => ((TextField)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)n)));
     public static readonly BindableProperty TitleProperty = BindableProperty.Create(nameof(Title), typeof(string), typeof(TextField));
     public static readonly BindableProperty IsReadOnlyProperty = BindableProperty.Create(nameof(IsReadOnly), typeof(bool), typeof(TextField));
 

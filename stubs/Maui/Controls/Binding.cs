@@ -16,7 +16,6 @@ public interface IValueConverter
 public interface IMultiValueConverter
 {
     object Convert(object[] values, Type targetType, object parameter, CultureInfo culture);
-    object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture);
 }
 
 public abstract class BindingBase
@@ -42,8 +41,6 @@ public sealed class RelativeBindingSource
 public sealed class Binding : BindingBase
 {
     public const string SelfPath = ".";
-
-    public Binding() { }
 
     public Binding(string path, BindingMode mode = BindingMode.Default, IValueConverter? converter = null, object? converterParameter = null,
         string? stringFormat = null, object? source = null)

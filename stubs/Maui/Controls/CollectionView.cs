@@ -34,11 +34,7 @@ public class GridItemsLayout(ItemsLayoutOrientation orientation) : IItemsLayout
     public ItemsLayoutOrientation Orientation { get; set; } = orientation;
 }
 
-public class SelectionChangedEventArgs(IReadOnlyList<object> previousSelection, IReadOnlyList<object> currentSelection) : EventArgs
-{
-    public IReadOnlyList<object> PreviousSelection { get; } = previousSelection;
-    public IReadOnlyList<object> CurrentSelection { get; } = currentSelection;
-}
+public class SelectionChangedEventArgs : EventArgs;
 
 public class CollectionView : View
 {
@@ -56,7 +52,7 @@ public class CollectionView : View
     public static readonly BP RemainingItemsThresholdProperty = BP.Create(nameof(RemainingItemsThreshold), typeof(int), typeof(CollectionView), -1);
     public static readonly BP SelectionModeProperty = BP.Create(nameof(SelectionMode), typeof(SelectionMode), typeof(CollectionView));
     public static readonly BP SelectedItemProperty = BP.Create(nameof(SelectedItem), typeof(object), typeof(CollectionView), null, BindingMode.TwoWay,
-        propertyChanged: (b, o, n) => ((CollectionView)b).SelectionMoved(o, n));
+        propertyChanged: (b, _, _) => ((CollectionView)b).SelectionMoved());
     public static readonly BP SelectionChangedCommandProperty = BP.Create(nameof(SelectionChangedCommand), typeof(ICommand), typeof(CollectionView));
 
     readonly List<(object Item, bool Header, Element View)> realized = new();
@@ -140,9 +136,9 @@ public class CollectionView : View
         foreach (var r in old) RemoveLogicalChild(r.View);
     }
 
-    void SelectionMoved(object? old, object? value)
+    void SelectionMoved()
     {
-        SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(old == null ? [] : [old], value == null ? [] : [value]));
+        SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
         CommandRunner.Execute(SelectionChangedCommand, null);
     }
 

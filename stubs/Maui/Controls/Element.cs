@@ -9,7 +9,6 @@ namespace Microsoft.Maui
     public interface IVisualTreeElement
     {
         IReadOnlyList<IVisualTreeElement> GetVisualChildren();
-        IVisualTreeElement? GetVisualParent();
     }
 
     /// <summary>What a layout holds.</summary>
@@ -155,8 +154,6 @@ namespace Microsoft.Maui.Controls
         internal virtual IEnumerable<Element> VisualChildren() => children.Where(c => c is VisualElement);
 
         IReadOnlyList<IVisualTreeElement> IVisualTreeElement.GetVisualChildren() => VisualChildren().ToList();
-
-        IVisualTreeElement? IVisualTreeElement.GetVisualParent() => parent;
     }
 
     public static class NameScopeExtensions
@@ -164,11 +161,7 @@ namespace Microsoft.Maui.Controls
         public static T FindByName<T>(this Element element, string name) => (T)element.FindByName(name);
     }
 
-    public class FocusEventArgs(VisualElement visualElement, bool isFocused) : EventArgs
-    {
-        public VisualElement VisualElement { get; } = visualElement;
-        public bool IsFocused { get; } = isFocused;
-    }
+    public class FocusEventArgs : EventArgs;
 
     public class VisualElement : Element
     {
@@ -221,7 +214,7 @@ namespace Microsoft.Maui.Controls
         public event EventHandler<FocusEventArgs>? Unfocused;
 
         /// <summary>The person leaves the field.</summary>
-        public void Unfocus() => Unfocused?.Invoke(this, new FocusEventArgs(this, false));
+        public void Unfocus() => Unfocused?.Invoke(this, new FocusEventArgs());
 
         /// <summary>Finds the implicit style (keyed by type name) for this type or a base type, up the tree.</summary>
         internal override void StyleTreeChanged()

@@ -55,13 +55,11 @@ public class HorizontalStackLayout : StackBase { }
 
 public sealed class RowDefinition(GridLength height)
 {
-    public RowDefinition() : this(GridLength.Star) { }
     public GridLength Height { get; set; } = height;
 }
 
 public sealed class ColumnDefinition(GridLength width)
 {
-    public ColumnDefinition() : this(GridLength.Star) { }
     public GridLength Width { get; set; } = width;
 }
 

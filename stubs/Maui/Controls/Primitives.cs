@@ -1,14 +1,11 @@
 // Stand-in for MAUI's small value types and enums: Thickness, LayoutOptions, GridLength, Keyboard, text and layout
 // enums, image sources, SemanticProperties. All of them are look-only: they keep their values.
-using Microsoft.Maui.Graphics;
-
 namespace Microsoft.Maui
 {
     public readonly record struct Thickness(double Left, double Top, double Right, double Bottom)
     {
         public Thickness(double uniformSize) : this(uniformSize, uniformSize, uniformSize, uniformSize) { }
         public Thickness(double horizontalSize, double verticalSize) : this(horizontalSize, verticalSize, horizontalSize, verticalSize) { }
-        public static implicit operator Thickness(double uniformSize) => new(uniformSize);
     }
 
     public enum GridUnitType { Absolute, Star, Auto }
@@ -16,8 +13,6 @@ namespace Microsoft.Maui
     public readonly record struct GridLength(double Value, GridUnitType GridUnitType = GridUnitType.Absolute)
     {
         public static readonly GridLength Auto = new(1, GridUnitType.Auto);
-        public static readonly GridLength Star = new(1, GridUnitType.Star);
-        public static implicit operator GridLength(double absoluteValue) => new(absoluteValue);
     }
 
     public sealed class Keyboard
@@ -35,7 +30,6 @@ namespace Microsoft.Maui
     public enum TextTransform { None, Default, Lowercase, Uppercase }
     public enum Aspect { AspectFit, AspectFill, Fill, Center }
     [Flags] public enum SwipeDirection { Right = 1, Left = 2, Up = 4, Down = 8 }
-    public enum FlyoutBehavior { Disabled, Flyout, Locked }
 }
 
 namespace Microsoft.Maui.ApplicationModel
@@ -92,8 +86,5 @@ namespace Microsoft.Maui.Controls
     {
         public static readonly BindableProperty DescriptionProperty =
             BindableProperty.CreateAttached("Description", typeof(string), typeof(SemanticProperties));
-
-        public static string GetDescription(BindableObject bindable) => (string)bindable.GetValue(DescriptionProperty);
-        public static void SetDescription(BindableObject bindable, string value) => bindable.SetValue(DescriptionProperty, value);
     }
 }

@@ -71,7 +71,6 @@ public class ShellContent : Element
 public class Shell : Page
 {
     public static readonly BP NavBarIsVisibleProperty = BP.CreateAttached("NavBarIsVisible", typeof(bool), typeof(Shell), true);
-    public static readonly BP FlyoutBehaviorProperty = BP.CreateAttached(nameof(FlyoutBehavior), typeof(FlyoutBehavior), typeof(Shell), FlyoutBehavior.Flyout);
 
     readonly List<(string Route, Page Page)> stack = new();
     ShellContent? content;
@@ -85,7 +84,6 @@ public class Shell : Page
     /// <summary>The page on top: the last pushed route, else the shown content's page.</summary>
     public Page CurrentPage => stack.Count > 0 ? stack[^1].Page : content?.Page!;
 
-    public ShellNavigationState CurrentState { get; private set; } = new("");
 
     internal static object Create(Type type) =>
         ActivatorUtilities.GetServiceOrCreateInstance(AppHost.Services ?? throw new InvalidOperationException("The app has not been started: call AppHost.Start."), type);
@@ -142,7 +140,6 @@ public class Shell : Page
             AddLogicalChild(page);
         }
         var after = CurrentPage;
-        CurrentState = new ShellNavigationState("//" + string.Join("/", new[] { content!.Route }.Concat(stack.Select(s => s.Route))));
         if (query.Count > 0) ApplyQuery(after, query);
         if (after == before) return;
         before?.SendDisappearing();

@@ -31,10 +31,6 @@ public sealed class Setter
 [ContentProperty(nameof(Setters))]
 public sealed class Style
 {
-    public Style() { }
-
-    public Style(Type targetType) => TargetType = targetType;
-
     public Type TargetType { get; set; }
     public IList<Setter> Setters { get; } = new List<Setter>();
 
@@ -67,8 +63,6 @@ public sealed class DataTrigger : TriggerBase
 
     public DataTrigger() => condition = BindableProperty.Create("DataTriggerCondition", typeof(object), typeof(DataTrigger),
         propertyChanged: (b, _, value) => Evaluate(b, value));
-
-    public DataTrigger(Type targetType) : this() => TargetType = targetType;
 
     public BindingBase Binding { get; set; }
     public object Value { get; set; }

@@ -118,9 +118,8 @@ public class ActivityIndicator : View
     public Color Color { get => (Color)GetValue(ColorProperty); set => SetValue(ColorProperty, value); }
 }
 
-public class TextChangedEventArgs(string oldTextValue, string newTextValue) : EventArgs
+public class TextChangedEventArgs(string newTextValue) : EventArgs
 {
-    public string OldTextValue { get; } = oldTextValue;
     public string NewTextValue { get; } = newTextValue;
 }
 
@@ -128,7 +127,7 @@ public class TextChangedEventArgs(string oldTextValue, string newTextValue) : Ev
 public class InputView : View
 {
     public static readonly BP TextProperty = BP.Create(nameof(Text), typeof(string), typeof(InputView), defaultBindingMode: BindingMode.TwoWay,
-        propertyChanged: (b, o, n) => ((InputView)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)o, (string)n)));
+        propertyChanged: (b, _, n) => ((InputView)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)n)));
     public static readonly BP PlaceholderProperty = BP.Create(nameof(Placeholder), typeof(string), typeof(InputView));
     public static readonly BP PlaceholderColorProperty = BP.Create(nameof(PlaceholderColor), typeof(Color), typeof(InputView));
     public static readonly BP TextColorProperty = BP.Create(nameof(TextColor), typeof(Color), typeof(InputView));
@@ -237,10 +236,7 @@ public interface IGestureRecognizer { }
 
 public abstract class GestureRecognizer : Element, IGestureRecognizer { }
 
-public class TappedEventArgs(object parameter) : EventArgs
-{
-    public object Parameter { get; } = parameter;
-}
+public class TappedEventArgs : EventArgs;
 
 public sealed class TapGestureRecognizer : GestureRecognizer
 {
@@ -258,13 +254,12 @@ public sealed class TapGestureRecognizer : GestureRecognizer
     public void SendTapped(View sender)
     {
         CommandRunner.Execute(Command, CommandParameter);
-        Tapped?.Invoke(sender, new TappedEventArgs(CommandParameter));
+        Tapped?.Invoke(sender, new TappedEventArgs());
     }
 }
 
-public class SwipedEventArgs(object parameter, SwipeDirection direction) : EventArgs
+public class SwipedEventArgs(SwipeDirection direction) : EventArgs
 {
-    public object Parameter { get; } = parameter;
     public SwipeDirection Direction { get; } = direction;
 }
 
@@ -285,7 +280,7 @@ public sealed class SwipeGestureRecognizer : GestureRecognizer
     {
         if ((Direction & direction) == 0) return;
         CommandRunner.Execute(Command, CommandParameter);
-        Swiped?.Invoke(sender, new SwipedEventArgs(CommandParameter, direction));
+        Swiped?.Invoke(sender, new SwipedEventArgs(direction));
     }
 }
 

@@ -53,7 +53,6 @@ namespace Microsoft.Maui.Storage
         static string Folder(string name) => Directory.CreateDirectory(Path.Combine(Phone.DataDirectory, name)).FullName;
 
         public static string CacheDirectory => Folder("cache");
-        public static string AppDataDirectory => Folder("files");
     }
 
     public class FileResult(string fullPath)

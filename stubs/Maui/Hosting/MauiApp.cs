@@ -1,7 +1,6 @@
 // Stand-in for Microsoft.Maui.Hosting: MauiApp and its builder (services from Microsoft.Extensions.DependencyInjection,
 // the app class), and the EntryHandler mapper that platform code appends to.
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Maui.Controls;
 
 namespace Microsoft.Maui.Hosting
 {

@@ -1,5 +1,5 @@
 // Stand-in for Microsoft.Maui.Controls.Xaml's markup extensions and XAML attributes: IMarkupExtension,
-// IProvideValueTarget, Binding, StaticResource, AppThemeBinding, RelativeSource, x:Type, x:Null, DataTemplate.
+// Binding, StaticResource, AppThemeBinding, RelativeSource, x:Type, DataTemplate.
 using Microsoft.Maui.ApplicationModel;
 
 namespace Microsoft.Maui.Controls.Xaml;
@@ -12,12 +12,6 @@ public interface IMarkupExtension
 public interface IMarkupExtension<out T> : IMarkupExtension
 {
     new T ProvideValue(IServiceProvider serviceProvider);
-}
-
-public interface IProvideValueTarget
-{
-    object TargetObject { get; }
-    object TargetProperty { get; }
 }
 
 public class XamlParseException(string message) : Exception(message);
@@ -81,11 +75,6 @@ public sealed class TypeExtension : IMarkupExtension
     public string TypeName { get; set; }
 
     public object ProvideValue(IServiceProvider serviceProvider) => ((XamlServices)serviceProvider).ResolveType(TypeName);
-}
-
-public sealed class NullExtension : IMarkupExtension
-{
-    public object ProvideValue(IServiceProvider serviceProvider) => null!;
 }
 
 [ContentProperty(nameof(TypeName))]

@@ -13,7 +13,6 @@ public static class InfoViajeExtensions
         return new InfoViaje
         {
             Anodoc = d.Anodoc,
-            NumMov = d.NumMov,
             NumOrd = d.NumOrd,
             NumCarga = d.NumCarga,
             TipusMov = d.TipusMov,
