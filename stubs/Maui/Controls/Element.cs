@@ -64,11 +64,24 @@ namespace Microsoft.Maui.Controls
     {
         readonly List<Element> children = new();
         Element? parent;
+        ResourceDictionary? resources;
         internal Dictionary<string, object>? NameScope;
 
         public static readonly BindableProperty ClassIdProperty = BindableProperty.Create(nameof(ClassId), typeof(string), typeof(Element));
 
         public string ClassId { get => (string)GetValue(ClassIdProperty); set => SetValue(ClassIdProperty, value); }
+
+        internal ResourceDictionary? ResourcesOrNull => resources;
+
+        public ResourceDictionary Resources
+        {
+            get => resources ??= new ResourceDictionary();
+            set
+            {
+                resources = value;
+                StyleTreeChanged();
+            }
+        }
 
         public Element Parent
         {
@@ -133,8 +146,7 @@ namespace Microsoft.Maui.Controls
                 var dictionary = o switch
                 {
                     ResourceDictionary d => d,
-                    VisualElement v => v.ResourcesOrNull,
-                    Application a => a.ResourcesOrNull,
+                    Element e => e.ResourcesOrNull,
                     _ => null
                 };
                 if (dictionary != null && dictionary.TryGetValue(key, out value!)) return true;
@@ -180,7 +192,6 @@ namespace Microsoft.Maui.Controls
                 (n as Style)?.Apply(b, Layer.Style);
             });
 
-        ResourceDictionary? resources;
         Style? implicitStyle;
         IList<TriggerBase>? triggers;
         IList<Behavior>? behaviors;
@@ -194,18 +205,6 @@ namespace Microsoft.Maui.Controls
         public double HeightRequest { get => (double)GetValue(HeightRequestProperty); set => SetValue(HeightRequestProperty, value); }
         public double WidthRequest { get => (double)GetValue(WidthRequestProperty); set => SetValue(WidthRequestProperty, value); }
         public Style Style { get => (Style)GetValue(StyleProperty); set => SetValue(StyleProperty, value); }
-
-        internal ResourceDictionary? ResourcesOrNull => resources;
-
-        public ResourceDictionary Resources
-        {
-            get => resources ??= new ResourceDictionary();
-            set
-            {
-                resources = value;
-                StyleTreeChanged();
-            }
-        }
 
         public IList<TriggerBase> Triggers => triggers ??= new AttachedCollection<TriggerBase>(t => t.Attach(this), t => t.Detach(this));
 

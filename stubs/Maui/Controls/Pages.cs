@@ -9,7 +9,6 @@ namespace Microsoft.Maui.Controls;
 public class Application : Element
 {
     Page? mainPage;
-    ResourceDictionary? resources;
 
     public Application() => Current = this;
 
@@ -22,18 +21,6 @@ public class Application : Element
         {
             SwapChild(this, mainPage, value);
             mainPage = value;
-        }
-    }
-
-    internal ResourceDictionary? ResourcesOrNull => resources;
-
-    public ResourceDictionary Resources
-    {
-        get => resources ??= new ResourceDictionary();
-        set
-        {
-            resources = value;
-            StyleTreeChanged();
         }
     }
 
