@@ -113,6 +113,7 @@ public sealed class FleetState
             ?? throw new FleetError($"Viaje desconocido: {anodoc}/{nummov}");
         var truck = Truck(user, m.IdCamion);
         var z = m.Z;
+        z.Aceptado = true; // the driver has opened the trip
         var load = Moves.Where(x => x.IdCamion == m.IdCamion && x.Z.Anodoc == z.Anodoc && x.Z.TipusMov == "C" && x.Z.NumCarga == z.NumCarga).ToList();
         var (origen, destino, destinoOS) = (Places[m.Origen], Places[m.Destino], Places[m.DestinoOS]);
         return new()

@@ -1,5 +1,6 @@
 // Stand-in for the phone's UI (main) thread: one dedicated thread with a SynchronizationContext that counts
-// pending async-void operations, tracks command tasks, and tells when everything has gone idle.
+// pending async-void operations, tracks command tasks and the work it hands to the thread pool, and tells when
+// everything has gone idle.
 using System.Collections.Concurrent;
 
 namespace Maui.StandIn;
@@ -10,7 +11,10 @@ public static class UiThread
     static readonly ConcurrentQueue<Exception> errors = new();
     static readonly ConcurrentDictionary<Task, byte> tracked = new();
     static Thread? thread;
-    static int busy, operations;
+    static int busy, operations, handedOff;
+    // Flows from the UI thread: the value tells a pool thread that runs work the UI thread handed off (Task.Run,
+    // continuations), and the change handler counts those threads while they run.
+    static readonly AsyncLocal<Thread?> uiFlow = new(CountHandedOff);
     static TaskCompletionSource activity = NewSignal();
 
     public static bool IsStarted => thread != null;
@@ -31,6 +35,7 @@ public static class UiThread
     static void Run()
     {
         SynchronizationContext.SetSynchronizationContext(new Context());
+        uiFlow.Value = thread;
         foreach (var (callback, state) in queue.GetConsumingEnumerable())
         {
             Interlocked.Exchange(ref busy, 1);
@@ -41,6 +46,17 @@ public static class UiThread
                 Interlocked.Exchange(ref busy, 0);
                 Pulse();
             }
+        }
+    }
+
+    static void CountHandedOff(AsyncLocalValueChangedArgs<Thread?> change)
+    {
+        if (!change.ThreadContextChanged || IsCurrent) return;
+        if (change.PreviousValue == null && change.CurrentValue != null) Interlocked.Increment(ref handedOff);
+        else if (change.PreviousValue != null && change.CurrentValue == null)
+        {
+            Interlocked.Decrement(ref handedOff);
+            Pulse();
         }
     }
 
@@ -75,8 +91,9 @@ public static class UiThread
     }
 
     /// <summary>
-    /// Waits until the UI queue is empty, no async-void operation or tracked task is pending and the thread pool
-    /// has nothing queued, seen so several times in a row. Rethrows what failed on the UI thread meanwhile.
+    /// Waits until the UI queue is empty, no async-void operation or tracked task is pending, no work handed off by
+    /// the UI thread runs and the thread pool has nothing queued, seen so several times in a row. Rethrows what
+    /// failed on the UI thread meanwhile.
     /// </summary>
     public static async Task WaitIdleAsync(TimeSpan timeout)
     {
@@ -85,7 +102,8 @@ public static class UiThread
         {
             ThrowErrors();
             var signal = activity.Task;
-            if (Volatile.Read(ref busy) != 0 || queue.Count > 0 || Volatile.Read(ref operations) > 0 || !tracked.IsEmpty)
+            if (Volatile.Read(ref busy) != 0 || queue.Count > 0 || Volatile.Read(ref operations) > 0 || !tracked.IsEmpty
+                || Volatile.Read(ref handedOff) > 0)
             {
                 calm = 0;
                 if (await Task.WhenAny(signal, deadline) == deadline) throw new TimeoutException($"The UI did not go idle within {timeout}.");
