@@ -27,4 +27,7 @@ public class TranslateBindingExtension : IMarkupExtension<BindingBase>, IMultiVa
 
     public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture) =>
         string.Format(values[1] as string ?? "{0}", values[0]);
+
+    public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture) =>
+        throw new NotSupportedException();
 }

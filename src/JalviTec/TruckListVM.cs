@@ -107,7 +107,7 @@ namespace IxlaRex.ViewModels
 
                 if (Camiones.Any())
                 {
-                    Camiones.Clear();
+                    await MainThread.InvokeOnMainThreadAsync(Camiones.Clear);
                     CamionesOriginales.Clear();
                 }
 
@@ -117,8 +117,11 @@ namespace IxlaRex.ViewModels
 
                     IsSearchBarVisible = resultado.Length > 1;
 
-                    foreach (var camion in resultado)
-                        Camiones.Add(camion);
+                    await MainThread.InvokeOnMainThreadAsync(() =>
+                    {
+                        foreach (var camion in resultado)
+                            Camiones.Add(camion);
+                    });
 
                     CamionesOriginales = new List<WsGestflota.Camion>(Camiones.Count);
                     CamionesOriginales.AddRange(Camiones); // Creamos una copia de la lista de camiones, para poder filtrar más tarde.

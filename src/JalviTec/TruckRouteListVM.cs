@@ -120,18 +120,21 @@ namespace IxlaRex.ViewModels
 
             try
             {
-                RutasCamion.Clear();
+                await MainThread.InvokeOnMainThreadAsync(RutasCamion.Clear);
 
                 if (_accessType == NetworkAccess.Internet)
                 {
                     IsLoading = true;
                     var resultado = await _servicio.ObtenerRutaCamionAsync(app.UsuarioActual, Camion);
                     
-                    RutasCamion.Clear();
+                    await MainThread.InvokeOnMainThreadAsync(() =>
+                    {
+                        RutasCamion.Clear();
 
-                    // Obtenemos todas las rutas del camión el cual se ha seleccioando
-                    foreach (var res in resultado)
-                        RutasCamion.Add(res.ConvertirAZDetalleDTO());
+                        // Obtenemos todas las rutas del camión el cual se ha seleccioando
+                        foreach (var res in resultado)
+                            RutasCamion.Add(res.ConvertirAZDetalleDTO());
+                    });
                 }
                 else
                 {

@@ -64,7 +64,7 @@ public partial class LoginVM : BaseVM
                     _app.EmailDestino = emailDesti;
                     _app.EsDeTelterix = esDeTelterix;
                     if (Recuerdame)
-                        Helper.GuardarUsuario(CodUsuario, Password, emailDesti, esDeTelterix);
+                        await Helper.GuardarUsuario(CodUsuario, Password, emailDesti, esDeTelterix);
                     await _navigationService.GoToAsync($"//{nameof(Views.TruckListPage)}");
                 }
             }

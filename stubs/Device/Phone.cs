@@ -30,7 +30,7 @@ public sealed class Phone : IAsyncDisposable
             foreach (var line in File.ReadAllLines(PermissionsFile))
                 if (line.Split('=') is [var name, var status]) PhoneState.Permissions[name] = Enum.Parse<PermissionStatus>(status);
         var server = await FleetServer.StartAsync(outboxDir: Path.Combine(PhoneState.DataDirectory, "outbox"));
-        HttpClient.DefaultProxy = new Network(server.Address);
+        HttpClient.DefaultProxy = new Network(server.Address, server.TunnelAddress);
         UiThread.Start();
         await UiThread.InvokeAsync(() => AppHost.Start(IxlaRex.MauiProgram.CreateMauiApp()));
         if (!Preferences.ContainsKey(FirebaseService.TOKEN_KEY))
@@ -63,13 +63,14 @@ public sealed class Phone : IAsyncDisposable
         await Server.DisposeAsync();
     }
 
-    /// <summary>The phone's network: requests go to the server stand-in while online, and fail while offline.</summary>
-    sealed class Network(Uri server) : IWebProxy
+    /// <summary>The phone's network: requests go to the server stand-in while online (HTTPS ones through its tunnel),
+    /// and fail while offline.</summary>
+    sealed class Network(Uri server, Uri tunnel) : IWebProxy
     {
         static readonly Uri Nowhere = ClosedPort();
 
         public ICredentials? Credentials { get; set; }
-        public Uri GetProxy(Uri destination) => PhoneState.Online ? server : Nowhere;
+        public Uri GetProxy(Uri destination) => !PhoneState.Online ? Nowhere : destination.Scheme == Uri.UriSchemeHttps ? tunnel : server;
         public bool IsBypassed(Uri host) => false;
 
         static Uri ClosedPort()

@@ -1,13 +1,18 @@
-// Stand-in for the WsGestFlota SOAP web service (http://ws.fleet.example/wsgestflota.asmx, SOAP 1.2) and the e-mail API
-// (http://appcenter.example/api/Email/...): one HTTP server on 127.0.0.1 that the app reaches through HttpClient.DefaultProxy;
-// requests come in absolute form and are answered by host and path.
+// Stand-in for the WsGestFlota SOAP web service (https://ws.fleet.example/wsgestflota.asmx, SOAP 1.2) and the e-mail API
+// (http://appcenter.example/api/Email/...): one server on 127.0.0.1 that the app reaches through HttpClient.DefaultProxy.
+// Plain HTTP requests come to Address in absolute form; HTTPS ones open a CONNECT tunnel at TunnelAddress, in which
+// TLS ends with a certificate for ws.fleet.example that the user's root store trusts. Both are answered by host and path.
+using System.Buffers;
 using System.Net;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.Text;
 using System.Xml;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Connections;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.Logging;
@@ -26,6 +31,7 @@ public sealed class FleetServer : IAsyncDisposable
     readonly object _outboxLock = new();
 
     public Uri Address { get; private set; }
+    public Uri TunnelAddress { get; private set; }
     public FleetState State { get; }
     public string OutboxDirectory { get; }
 
@@ -58,12 +64,72 @@ public sealed class FleetServer : IAsyncDisposable
         Directory.CreateDirectory(outboxDir);
         var builder = WebApplication.CreateSlimBuilder();
         builder.Logging.ClearProviders();
-        builder.WebHost.ConfigureKestrel(k => k.Listen(IPAddress.Loopback, port));
+        var certificate = Certificate();
+        builder.WebHost.ConfigureKestrel(k =>
+        {
+            k.Listen(IPAddress.Loopback, port);
+            k.Listen(IPAddress.Loopback, 0, tunnel =>
+            {
+                tunnel.Use(Connect);
+                tunnel.UseHttps(certificate);
+            });
+        });
         var server = new FleetServer(builder.Build(), state, outboxDir);
         server._app.Run(server.HandleAsync);
         await server._app.StartAsync();
-        server.Address = new Uri(server._app.Urls.First());
+        server.Address = new Uri(server._app.Urls.First(u => u.StartsWith("http:")));
+        server.TunnelAddress = new UriBuilder(server._app.Urls.First(u => u.StartsWith("https:"))) { Scheme = "http" }.Uri;
         return server;
+    }
+
+    /// <summary>The proxy's answer to CONNECT host:443: once "200" is sent, the tunnel carries the TLS connection.</summary>
+    static async Task Connect(ConnectionContext connection, Func<Task> next)
+    {
+        var input = connection.Transport.Input;
+        while (true)
+        {
+            var read = await input.ReadAsync();
+            if (HeadEnd(read.Buffer) is { } end)
+            {
+                input.AdvanceTo(end);
+                break;
+            }
+            if (read.IsCompleted) return;
+            input.AdvanceTo(read.Buffer.Start, read.Buffer.End);
+        }
+        await connection.Transport.Output.WriteAsync("HTTP/1.1 200 Connection established\r\n\r\n"u8.ToArray());
+        await next();
+    }
+
+    static SequencePosition? HeadEnd(ReadOnlySequence<byte> buffer)
+    {
+        var reader = new SequenceReader<byte>(buffer);
+        return reader.TryReadTo(out ReadOnlySequence<byte> _, "\r\n\r\n"u8) ? reader.Position : null;
+    }
+
+    /// <summary>The certificate of ws.fleet.example: made once, kept with its key in the user's store, and trusted in the
+    /// user's root store, as the phone trusts the real server's.</summary>
+    static X509Certificate2 Certificate()
+    {
+        using var my = new X509Store(StoreName.My, StoreLocation.CurrentUser);
+        my.Open(OpenFlags.ReadWrite);
+        var certificate = my.Certificates.Find(X509FindType.FindBySubjectDistinguishedName, $"CN={SoapHost}", false)
+            .FirstOrDefault(c => c.HasPrivateKey && c.NotAfter > DateTime.Now.AddDays(1));
+        if (certificate == null)
+        {
+            using var key = RSA.Create(2048);
+            var request = new CertificateRequest($"CN={SoapHost}", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            var names = new SubjectAlternativeNameBuilder();
+            names.AddDnsName(SoapHost);
+            request.CertificateExtensions.Add(names.Build());
+            using var made = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddYears(5));
+            certificate = X509CertificateLoader.LoadPkcs12(made.Export(X509ContentType.Pfx), null, X509KeyStorageFlags.Exportable);
+            my.Add(certificate);
+        }
+        using var root = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+        root.Open(OpenFlags.ReadWrite);
+        root.Add(X509CertificateLoader.LoadCertificate(certificate.RawData));
+        return certificate;
     }
 
     public async ValueTask DisposeAsync()
@@ -75,7 +141,7 @@ public sealed class FleetServer : IAsyncDisposable
     Task HandleAsync(HttpContext ctx)
     {
         var (host, path) = (ctx.Request.Host.Host, ctx.Request.Path.Value ?? "");
-        if (HttpMethods.IsPost(ctx.Request.Method) && host == SoapHost && path.Equals("/wsgestflota.asmx", StringComparison.OrdinalIgnoreCase))
+        if (HttpMethods.IsPost(ctx.Request.Method) && host == SoapHost && ctx.Request.IsHttps && path.Equals("/wsgestflota.asmx", StringComparison.OrdinalIgnoreCase))
             return SoapAsync(ctx);
         if (HttpMethods.IsPost(ctx.Request.Method) && host == MailHost && path.StartsWith("/api/Email/", StringComparison.OrdinalIgnoreCase))
             return MailAsync(ctx, path["/api/Email/".Length..]);

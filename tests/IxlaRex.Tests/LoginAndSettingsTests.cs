@@ -30,7 +30,7 @@ public class LoginAndSettingsTests : AppTest
 
         // the pages log out in a Task.Run of their own: navigation and server call come in the background
         Assert.True(SpinWait.SpinUntil(() => PageName == "LoginPage" && !TokenOpen(), TimeSpan.FromSeconds(10)));
-        Assert.Null(Helper.ObtenerUsuario().usuario);
+        Assert.Null((await Helper.ObtenerUsuario()).usuario);
     }
 
     [Fact]

@@ -67,6 +67,18 @@ public class PhotoTests : AppTest
     }
 
     [Fact]
+    public async Task A_car_known_only_by_its_plate_is_mailed_done_with_the_others()
+    {
+        Phone.Server.State.FindMove(2025, "1231").Coches[1].Chasis = null;
+        await OpenTrip(2);
+        User.Photos.Enqueue(Picture(800, 600));
+
+        await Screen.Tap("ic_camera");
+
+        Assert.Contains("<td>Matrícula: <span>4411MNB</span></td>", Assert.Single(Phone.Server.Outbox()).Body);
+    }
+
+    [Fact]
     public async Task A_photo_of_a_done_load_keeps_its_date_and_mails_the_load_text()
     {
         await OpenTrip(1);

@@ -16,6 +16,7 @@ public class StartTests : AppTest
     {
         await LogIn();
         Assert.Equal("TruckListPage", PageName);
+        Assert.DoesNotContain("pass1001", File.ReadAllText(Path.Combine(DataDir, "preferences.json")));
 
         await Restart();
 

@@ -147,6 +147,35 @@ public class TripPageTests : AppTest
     }
 
     [Fact]
+    public async Task The_height_mail_goes_out_for_a_truck_without_drivers()
+    {
+        Phone.Server.State.Trucks.First(t => t.Id == 11).Choferes = [];
+        await LogIn("admin.trafico", "admin2025");
+        await Screen.Tap("1");
+        await Screen.Tap("3");
+        await Screen.Type(Height, "4.1");
+        await Screen.Tap(Done);
+        Assert.Contains("<td><b>Nombre Conductor:</b></td>", Phone.Server.Outbox().First(m => m.Subject == null).Body);
+    }
+
+    [Fact]
+    public async Task A_trip_done_without_a_date_refuses_saving_and_can_still_be_unmarked()
+    {
+        var move = Move("1234-1235");
+        move.Z.Realizado = true; // done at the office, with no date
+        await Open(3);
+        await Screen.Swipe("left");
+        await Screen.Tap("VSSZZZKMZPR100201");
+        await Screen.Tap(T("BtnSave"));
+        Assert.Equal([T("ErrFechaRealizado")], User.Alerts);
+
+        User.Accept = m => m == T("UnmarkTrip");
+        await Screen.Swipe("right");
+        await Screen.Tap(Done);
+        Assert.False(move.Z.Realizado);
+    }
+
+    [Fact]
     public async Task The_done_date_is_picked_kept_when_marked_and_refused_once_done()
     {
         await Open(3);

@@ -150,6 +150,14 @@ public class TruckAndRouteTests : AppTest
     }
 
     [Fact]
+    public async Task A_driver_with_one_truck_of_division_V_has_the_pick_up_protocol_on_the_truck_list()
+    {
+        State.Trucks.RemoveAll(t => t.Id == 12);
+        await LogIn();
+        Assert.Contains(L("PickUpProtocol"), Menu());
+    }
+
+    [Fact]
     public void A_route_line_splits_its_destination_and_is_dated_by_departure_for_a_load_and_arrival_for_an_unload()
     {
         var load = new ZDetalle { TipusMov = "C", Desti = "Campa Norte - A-2 - km 585", DataSortida = "10/03/2025", DataArrivada = "11/03/2025", Realizado = true }.ConvertirAZDetalleDTO();

@@ -14,12 +14,12 @@ public static class Helper
     public const double AlturaCargaMax = 4.52;
 
     /// <summary>
-    /// Guarda el usuario (recuérdame) para entrar sin login en el siguiente inicio.
+    /// Guarda el usuario (recuérdame) para entrar sin login en el siguiente inicio; la contraseña, cifrada.
     /// </summary>
-    public static void GuardarUsuario(string codUsuario, string password, string emailDestino, bool esDeTelterix)
+    public static async Task GuardarUsuario(string codUsuario, string password, string emailDestino, bool esDeTelterix)
     {
         Preferences.Set(KeyUsuario, codUsuario);
-        Preferences.Set(KeyPassword, password);
+        await SecureStorage.SetAsync(KeyPassword, password);
         Preferences.Set(KeyEmail, emailDestino);
         Preferences.Set(KeyTelterix, esDeTelterix);
     }
@@ -27,11 +27,11 @@ public static class Helper
     /// <summary>
     /// Usuario guardado (null si no hay), su email de destino y si es de la empresa.
     /// </summary>
-    public static (wUsuario usuario, string emailDestino, bool esTelterix) ObtenerUsuario()
+    public static async Task<(wUsuario usuario, string emailDestino, bool esTelterix)> ObtenerUsuario()
     {
         var codUsuario = Preferences.Get(KeyUsuario, string.Empty);
         var usuario = string.IsNullOrEmpty(codUsuario) ? null
-            : new wUsuario { CodUsuario = codUsuario, Password = Preferences.Get(KeyPassword, string.Empty) };
+            : new wUsuario { CodUsuario = codUsuario, Password = await SecureStorage.GetAsync(KeyPassword) ?? string.Empty };
 
         return (usuario, Preferences.Get(KeyEmail, string.Empty), Preferences.Get(KeyTelterix, false));
     }
@@ -39,7 +39,7 @@ public static class Helper
     public static void BorrarUsuarioPrefs()
     {
         Preferences.Remove(KeyUsuario);
-        Preferences.Remove(KeyPassword);
+        SecureStorage.Remove(KeyPassword);
         Preferences.Remove(KeyEmail);
         Preferences.Remove(KeyTelterix);
     }

@@ -42,7 +42,7 @@ namespace IxlaRex.Services
             string newFile = Path.Combine(FileSystem.CacheDirectory, $"FT_Albaran_{numOrd.Replace("/", "-")}_{DateTime.Now:ddMMyyyyHHmmss}{Path.GetExtension(photo.FullPath)}");
 
             // Redimensiona la imagen en memoria
-            Stream originalStream = await photo.OpenReadAsync();
+            using Stream originalStream = await photo.OpenReadAsync();
 
             using MemoryStream ms = new();
             await originalStream.CopyToAsync(ms);

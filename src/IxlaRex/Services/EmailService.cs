@@ -55,7 +55,7 @@ namespace IxlaRex.Services
                 <table border='0' cellPadding='2px' cellSpacing='0' width='950'>                
                     <tr>
                         <td><b>Nombre Conductor:</b></td>
-                        <td>{_camionAct.Choferes[0].Descripcio}</td>
+                        <td>{_camionAct.Choferes.FirstOrDefault()?.Descripcio}</td>
                     </tr>
                     <tr>
                         <td><b>Camión:</b></td>
@@ -85,7 +85,7 @@ namespace IxlaRex.Services
             }
 
             info_adicional += $@"
-                    <tr style=\""height: 10px;\""><td></td><td></td></tr>
+                    <tr style='height: 10px;'><td></td><td></td></tr>
                     <tr>
                         <td><b>País Origen:</b></td>
                         <td>{paisOrigenAlturaMax}</td>
@@ -122,10 +122,12 @@ namespace IxlaRex.Services
                     cochesTemp += cocheTemp;
                 }
 
-                cochesTemp += @"</table></div>"; // Finalitza els cotxes d'aquesta Carga
+                cochesTemp += @"</table>"; // Finalitza els cotxes d'aquesta Carga
 
                 info_adicional += cochesTemp;
             }
+
+            info_adicional += @"</div>";
 
             return info_adicional;
         }
@@ -273,7 +275,7 @@ namespace IxlaRex.Services
                 string matricula = matriculas is not null ? matriculas[i] ?? "" : "";
                 string modelo = modelos is not null ? modelos[i] ?? "" : "";
 
-                bool realizado = cochesEnViaje.FirstOrDefault(c => c.Chasis == bastidor)!.Realizado;
+                bool realizado = cochesEnViaje.FirstOrDefault(c => bastidor != "" ? c.Chasis == bastidor : c.Matricula == matricula)?.Realizado ?? false;
 
                 if (bastidor != "")
                 {

@@ -5,7 +5,7 @@ namespace IxlaRex.Services;
 
 public class GFService
 {
-    public const string WS_URL_PROD = "http://ws.fleet.example/wsgestflota.asmx";
+    public const string WS_URL_PROD = "https://ws.fleet.example/wsgestflota.asmx";
     public const string WS_URL_DEV =  "http://203.0.113.8:81//wsGestflota.asmx";
     
     private readonly WsGestFlotaSoapClient _client;

@@ -28,6 +28,7 @@ namespace IxlaRex.ViewModels
         private string _alturaMaxViaje;
         private string _paisAlturaMaxViaje;
         private bool _existenFotosTramo;
+        private Task _obtenerAlturaMaxViaje;
 
         [ObservablePropertyAttribute]
         private InfoViaje infoViaje;
@@ -86,7 +87,7 @@ namespace IxlaRex.ViewModels
             EsUltimoMovCarga = (bool)query["EsUltimoMovCarga"];
 
             MostrarCampoAlturaCarga = EsUltimoMovCarga && Camion.Division == "V" || !string.IsNullOrEmpty(InfoViaje.AlturaMax);
-            Task.Run(ObtenerAlturaCargaMaxEnRutaPorPais);
+            _obtenerAlturaMaxViaje = Task.Run(ObtenerAlturaCargaMaxEnRutaPorPais);
 
             var num = 1;
             Coches.Clear();
@@ -141,6 +142,7 @@ namespace IxlaRex.ViewModels
 
             if (InfoViaje.Realizado)
             {
+                await _obtenerAlturaMaxViaje;
                 if (InfoViaje.TipusMov == "C" && MostrarCampoAlturaCarga && Helper.AlturaCargaSuperiorAlMaximoViaje(InfoViaje.AlturaMax, _alturaMaxViaje))
                 {
                     var msg = string.Format(_localizer["MsgErrorHeight"], InfoViaje.AlturaMax, _paisAlturaMaxViaje, _alturaMaxViaje);
@@ -154,6 +156,8 @@ namespace IxlaRex.ViewModels
                 if (InfoViaje.FechaHoraRealizado == null)
                 {
                     await Shell.Current.CurrentPage.DisplayAlert(_localizer["LblAlert"], _localizer["ErrFechaRealizado"], "Ok");
+                    IsSaving = false;
+                    IsLoading = false;
                     // bloqueamos el back - se queda en la pagina
                     return;
                 }
@@ -253,7 +257,7 @@ namespace IxlaRex.ViewModels
                 var confirm = await Application.Current.MainPage.DisplayAlert(_localizer["LblWarning"], _localizer["UnmarkTrip"], _localizer["LblYes"], _localizer["LblNo"]);
                 if (confirm)
                 {
-                    await Task.Run(() =>
+                    await MainThread.InvokeOnMainThreadAsync(() =>
                     {
                         InfoViaje.Realizado = false;
                         InfoViaje.FechaHoraRealizado = string.Empty;

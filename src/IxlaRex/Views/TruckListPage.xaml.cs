@@ -33,9 +33,10 @@ public partial class TruckListPage : ContentPage
 
         if (BindingContext is TruckListVM vm)
         {
+            await vm.GetTrucks();
             // Comprobamos si hay un solo camión la división para cargar el icono en el menú superior correspondiente
             _division = vm.Camiones.Count() == 1 ? vm.Camiones[0].Division : null;
-            await vm.GetTrucks();
+            CargarMenu();
         }
 
         // Solicitar permisos de notificación
@@ -151,7 +152,7 @@ public partial class TruckListPage : ContentPage
         Helper.BorrarUsuarioPrefs();
 
         _ = Task.Run(async () => {
-            await Shell.Current.GoToAsync("//LoginPage");
+            await MainThread.InvokeOnMainThreadAsync(() => Shell.Current.GoToAsync("//LoginPage"));
 
             // Registrar dispositivo en base de datos y borrar el registro del usuario
             await _gfService.RegistrarDispositivo(_app.UsuarioActual, _tokenDevice, true);

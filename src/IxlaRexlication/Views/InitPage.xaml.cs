@@ -41,7 +41,7 @@ public partial class InitPage : ContentPage
     private async Task NavigateToLoginPelviLinList()
     {
         App app = Application.Current as App;
-        var datosUsuario = Helper.ObtenerUsuario();
+        var datosUsuario = await Helper.ObtenerUsuario();
         var usuario = datosUsuario.usuario;
         var emailDestino = datosUsuario.emailDestino;
         var esTelterix = datosUsuario.esTelterix;

@@ -17,14 +17,18 @@ public partial class TruckInfoTravelPage : ContentPage
     private int _idCamion;
     private string _tokenDevice;
 
+    static TruckInfoTravelPage()
+    {
+        EntryHandler.Mapper.AppendToMapping("NumericKeyboardFix", (handler, view) =>
+        {
+            if (view.Keyboard == Keyboard.Numeric)
+                ((Android.Widget.TextView)handler.PlatformView).InputType = Android.Text.InputTypes.ClassPhone;
+        });
+    }
+
     public TruckInfoTravelPage(GFService gfService, TruckInfoTravelVM vm)
 	{
 		InitializeComponent();
-
-        EntryHandler.Mapper.AppendToMapping("NumericKeyboardFix", (handler, view) =>
-        {
-            ((Android.Widget.TextView)handler.PlatformView).InputType = Android.Text.InputTypes.ClassPhone;
-        });
 
         _localizer = LocalizationResourceManager.Instance;
 
@@ -154,7 +158,7 @@ public partial class TruckInfoTravelPage : ContentPage
 
         Task.Run(async () =>
         {
-            await Shell.Current.GoToAsync("//LoginPage");
+            await MainThread.InvokeOnMainThreadAsync(() => Shell.Current.GoToAsync("//LoginPage"));
             await _gfService.RegistrarDispositivo(_app.UsuarioActual, _tokenDevice, true);
         });
     }
@@ -223,11 +227,13 @@ public partial class TruckInfoTravelPage : ContentPage
 		if (travelDetailsLoad.IsVisible || travelDetailsUnload.IsVisible)
 		{
 			icTravelDetails.ScaleTo(1.05, 250, Easing.Linear);
+			icTravelDetails.Behaviors.Clear();
 			icTravelDetails.Behaviors.Add(GetIconTintColorBehavior());
 			txtTravelDetails.ScaleTo(1.05, 250, Easing.Linear);
 			txtTravelDetails.TextColor = Colors.Coral;
 
 			icCarsList.ScaleTo(1, 250);
+			icCarsList.Behaviors.Clear();
 			icCarsList.Behaviors.Add(GetIconTintColorBehavior(false));
 			txtCarsList.ScaleTo(1, 250);
 			txtCarsList.TextColor = Colors.White;
@@ -235,11 +241,13 @@ public partial class TruckInfoTravelPage : ContentPage
 		else
 		{
 			icCarsList.ScaleTo(1.05, 250, Easing.Linear);
+			icCarsList.Behaviors.Clear();
 			icCarsList.Behaviors.Add(GetIconTintColorBehavior());
 			txtCarsList.ScaleTo(1.05, 250, Easing.Linear);
 			txtCarsList.TextColor = Colors.Coral;
 
 			icTravelDetails.ScaleTo(1, 250);
+			icTravelDetails.Behaviors.Clear();
 			icTravelDetails.Behaviors.Add(GetIconTintColorBehavior(false));
             txtTravelDetails.ScaleTo(1, 250);
             txtTravelDetails.TextColor = Colors.White;

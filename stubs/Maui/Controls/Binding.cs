@@ -16,6 +16,7 @@ public interface IValueConverter
 public interface IMultiValueConverter
 {
     object Convert(object[] values, Type targetType, object parameter, CultureInfo culture);
+    object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture);
 }
 
 public abstract class BindingBase

@@ -101,7 +101,8 @@ public class Shell : Page
 
     Task GoTo(ShellNavigationState state, IDictionary<string, object>? parameters)
     {
-        if (UiThread.IsStarted && !UiThread.IsCurrent) return UiThread.InvokeAsync(() => Navigate(state.ToString(), parameters));
+        if (UiThread.IsStarted && !UiThread.IsCurrent) // as on the phone, whose views only their own thread may touch
+            return Task.FromException(new InvalidOperationException("Shell navigation must run on the UI thread"));
         Navigate(state.ToString(), parameters);
         return Task.CompletedTask;
     }

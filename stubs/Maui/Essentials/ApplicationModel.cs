@@ -22,6 +22,15 @@ public static class MainThread
         else UiThread.Post(action);
     }
 
+    /// <summary>Runs on the UI thread; the task ends when it has run there.</summary>
+    public static Task InvokeOnMainThreadAsync(Action action) => InvokeOnMainThreadAsync(() =>
+    {
+        action();
+        return Task.CompletedTask;
+    });
+
+    public static Task InvokeOnMainThreadAsync(Func<Task> funcTask) =>
+        IsMainThread || !UiThread.IsStarted ? funcTask() : UiThread.InvokeAsync(funcTask);
 }
 
 public interface IBrowser

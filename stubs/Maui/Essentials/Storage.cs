@@ -1,6 +1,9 @@
 // Stand-in for Microsoft.Maui.Storage and .Media (Essentials): Preferences kept as JSON in the phone's data
-// folder, FileSystem folders under it, FileResult, and MediaPicker's camera through the stand-in's user.
+// folder, SecureStorage encrypted beside them, FileSystem folders under it, FileResult, and MediaPicker's camera
+// through the stand-in's user.
 using System.Globalization;
+using System.Security.Cryptography;
+using System.Text;
 using System.Text.Json;
 using Maui.StandIn;
 using Microsoft.Maui.ApplicationModel;
@@ -46,6 +49,67 @@ namespace Microsoft.Maui.Storage
         }
 
         public static void Set<T>(string key, T value) => Change(v => v[key] = Convert.ToString(value, CultureInfo.InvariantCulture)!);
+    }
+
+    /// <summary>Values encrypted with AES-GCM in securestorage.json under the phone's data folder; the key, which stands in
+    /// for the Android Keystore's, is kept apart in keystore.bin.</summary>
+    public static class SecureStorage
+    {
+        static readonly object gate = new();
+
+        static string FilePath => Path.Combine(Phone.DataDirectory, "securestorage.json");
+
+        static byte[] Key()
+        {
+            var path = Path.Combine(Phone.DataDirectory, "keystore.bin");
+            if (!File.Exists(path))
+            {
+                Directory.CreateDirectory(Phone.DataDirectory);
+                File.WriteAllBytes(path, RandomNumberGenerator.GetBytes(32));
+            }
+            return File.ReadAllBytes(path);
+        }
+
+        static Dictionary<string, string> Load() => File.Exists(FilePath)
+            ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(FilePath))!
+            : new Dictionary<string, string>();
+
+        public static Task SetAsync(string key, string value)
+        {
+            var plain = Encoding.UTF8.GetBytes(value);
+            var (nonce, tag, cipher) = (RandomNumberGenerator.GetBytes(12), new byte[16], new byte[plain.Length]);
+            lock (gate)
+            {
+                using (var aes = new AesGcm(Key(), tag.Length)) aes.Encrypt(nonce, plain, cipher, tag);
+                var values = Load();
+                values[key] = Convert.ToBase64String([.. nonce, .. tag, .. cipher]);
+                File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
+            }
+            return Task.CompletedTask;
+        }
+
+        public static Task<string> GetAsync(string key)
+        {
+            lock (gate)
+            {
+                if (!Load().TryGetValue(key, out var text)) return Task.FromResult<string>(null!);
+                var data = Convert.FromBase64String(text);
+                var plain = new byte[data.Length - 28];
+                using (var aes = new AesGcm(Key(), 16)) aes.Decrypt(data[..12], data[28..], data[12..28], plain);
+                return Task.FromResult(Encoding.UTF8.GetString(plain));
+            }
+        }
+
+        public static bool Remove(string key)
+        {
+            lock (gate)
+            {
+                var values = Load();
+                if (!values.Remove(key)) return false;
+                File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
+                return true;
+            }
+        }
     }
 
     public static class FileSystem

@@ -39,7 +39,10 @@ namespace Microsoft.Maui.Controls.Hosting
 
 namespace Microsoft.Maui
 {
-    public interface IEntry { }
+    public interface IEntry
+    {
+        Keyboard Keyboard { get; }
+    }
 }
 
 namespace Microsoft.Maui.Handlers

@@ -2,7 +2,6 @@
 // the services, its main page shown) and stops it so the next test can start afresh in the same process.
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Maui.Controls;
-using Microsoft.Maui.Handlers;
 using Microsoft.Maui.Hosting;
 
 namespace Maui.StandIn;
@@ -30,6 +29,5 @@ public static class AppHost
         Application.Current = null!;
         Services = null;
         Routing.Clear();
-        EntryHandler.Mapper.Clear();
     });
 }

@@ -700,7 +700,7 @@ namespace WsGestflota {
                 System.ServiceModel.Channels.TextMessageEncodingBindingElement textBindingElement = new System.ServiceModel.Channels.TextMessageEncodingBindingElement();
                 textBindingElement.MessageVersion = System.ServiceModel.Channels.MessageVersion.CreateVersion(System.ServiceModel.EnvelopeVersion.Soap12, System.ServiceModel.Channels.AddressingVersion.None);
                 result.Elements.Add(textBindingElement);
-                System.ServiceModel.Channels.HttpTransportBindingElement httpBindingElement = new System.ServiceModel.Channels.HttpTransportBindingElement();
+                System.ServiceModel.Channels.HttpsTransportBindingElement httpBindingElement = new System.ServiceModel.Channels.HttpsTransportBindingElement();
                 httpBindingElement.AllowCookies = true;
                 httpBindingElement.MaxBufferSize = int.MaxValue;
                 httpBindingElement.MaxReceivedMessageSize = 2147483647;
@@ -715,7 +715,7 @@ namespace WsGestflota {
                 return new System.ServiceModel.EndpointAddress("http://fleet-service.example/wsgestflota.asmx");
             }
             if ((endpointConfiguration == EndpointConfiguration.WsGestFlotaSoap12)) {
-                return new System.ServiceModel.EndpointAddress("http://fleet-service.example/wsgestflota.asmx");
+                return new System.ServiceModel.EndpointAddress("https://fleet-service.example/wsgestflota.asmx");
             }
             throw new System.InvalidOperationException(string.Format("No se pudo encontrar un punto de conexión con el nombre \"{0}\".", endpointConfiguration));
         }

@@ -140,7 +140,7 @@ public partial class TruckRouteListPage : ContentPage
     {
         Helper.BorrarUsuarioPrefs();
         _ = Task.Run(async () => {
-            await Shell.Current.GoToAsync("//LoginPage");
+            await MainThread.InvokeOnMainThreadAsync(() => Shell.Current.GoToAsync("//LoginPage"));
             await _gfService.RegistrarDispositivo(_app.UsuarioActual, _tokenDevice, true);
         });
     }
