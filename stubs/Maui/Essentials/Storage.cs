@@ -11,53 +11,57 @@ using Microsoft.Maui.Storage;
 
 namespace Microsoft.Maui.Storage
 {
-    /// <summary>Values are kept as invariant text in preferences.json under the phone's data folder.</summary>
-    public static class Preferences
+    /// <summary>A JSON file of texts by key under the phone's data folder, read and written whole under its own lock.</summary>
+    sealed class ValuesFile(string name)
     {
-        static readonly object gate = new();
+        readonly object gate = new();
 
-        static string FilePath => Path.Combine(Phone.DataDirectory, "preferences.json");
+        string FilePath => Path.Combine(Phone.DataDirectory, name);
 
-        static Dictionary<string, string> Load() => File.Exists(FilePath)
+        Dictionary<string, string> Load() => File.Exists(FilePath)
             ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(FilePath))!
             : new Dictionary<string, string>();
 
-        static void Change(Action<Dictionary<string, string>> change)
+        public T Read<T>(Func<Dictionary<string, string>, T> read)
+        {
+            lock (gate) return read(Load());
+        }
+
+        public T Change<T>(Func<Dictionary<string, string>, T> change)
         {
             lock (gate)
             {
                 var values = Load();
-                change(values);
+                var result = change(values);
                 Directory.CreateDirectory(Phone.DataDirectory);
                 File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
+                return result;
             }
         }
+    }
 
-        public static bool ContainsKey(string key)
-        {
-            lock (gate) return Load().ContainsKey(key);
-        }
+    /// <summary>Values are kept as invariant text in preferences.json under the phone's data folder.</summary>
+    public static class Preferences
+    {
+        static readonly ValuesFile file = new("preferences.json");
 
-        public static void Remove(string key) => Change(v => v.Remove(key));
+        public static bool ContainsKey(string key) => file.Read(v => v.ContainsKey(key));
 
-        public static T Get<T>(string key, T defaultValue)
-        {
-            lock (gate)
-                return Load().TryGetValue(key, out var text)
-                    ? (T)Convert.ChangeType(text, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), CultureInfo.InvariantCulture)
-                    : defaultValue;
-        }
+        public static void Remove(string key) => file.Change(v => v.Remove(key));
 
-        public static void Set<T>(string key, T value) => Change(v => v[key] = Convert.ToString(value, CultureInfo.InvariantCulture)!);
+        public static T Get<T>(string key, T defaultValue) => file.Read(v => v.TryGetValue(key, out var text)
+            ? (T)Convert.ChangeType(text, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T), CultureInfo.InvariantCulture)
+            : defaultValue);
+
+        public static void Set<T>(string key, T value) => file.Change(v => v[key] = Convert.ToString(value, CultureInfo.InvariantCulture)!);
     }
 
     /// <summary>Values encrypted with AES-GCM in securestorage.json under the phone's data folder; the key, which stands in
-    /// for the Android Keystore's, is kept apart in keystore.bin.</summary>
+    /// for the Android Keystore's, is kept apart in keystore.bin (read and made under the file's lock).</summary>
     public static class SecureStorage
     {
-        static readonly object gate = new();
-
-        static string FilePath => Path.Combine(Phone.DataDirectory, "securestorage.json");
+        const int NonceSize = 12, TagSize = 16;
+        static readonly ValuesFile file = new("securestorage.json");
 
         static byte[] Key()
         {
@@ -70,46 +74,29 @@ namespace Microsoft.Maui.Storage
             return File.ReadAllBytes(path);
         }
 
-        static Dictionary<string, string> Load() => File.Exists(FilePath)
-            ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(FilePath))!
-            : new Dictionary<string, string>();
-
         public static Task SetAsync(string key, string value)
         {
             var plain = Encoding.UTF8.GetBytes(value);
-            var (nonce, tag, cipher) = (RandomNumberGenerator.GetBytes(12), new byte[16], new byte[plain.Length]);
-            lock (gate)
+            var (nonce, tag, cipher) = (RandomNumberGenerator.GetBytes(NonceSize), new byte[TagSize], new byte[plain.Length]);
+            file.Change(v =>
             {
-                using (var aes = new AesGcm(Key(), tag.Length)) aes.Encrypt(nonce, plain, cipher, tag);
-                var values = Load();
-                values[key] = Convert.ToBase64String([.. nonce, .. tag, .. cipher]);
-                File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
-            }
+                using (var aes = new AesGcm(Key(), TagSize)) aes.Encrypt(nonce, plain, cipher, tag);
+                return v[key] = Convert.ToBase64String([.. nonce, .. tag, .. cipher]);
+            });
             return Task.CompletedTask;
         }
 
-        public static Task<string> GetAsync(string key)
+        public static Task<string> GetAsync(string key) => Task.FromResult(file.Read(v =>
         {
-            lock (gate)
-            {
-                if (!Load().TryGetValue(key, out var text)) return Task.FromResult<string>(null!);
-                var data = Convert.FromBase64String(text);
-                var plain = new byte[data.Length - 28];
-                using (var aes = new AesGcm(Key(), 16)) aes.Decrypt(data[..12], data[28..], data[12..28], plain);
-                return Task.FromResult(Encoding.UTF8.GetString(plain));
-            }
-        }
+            if (!v.TryGetValue(key, out var text)) return null!;
+            var data = Convert.FromBase64String(text);
+            var plain = new byte[data.Length - NonceSize - TagSize];
+            using (var aes = new AesGcm(Key(), TagSize))
+                aes.Decrypt(data[..NonceSize], data[(NonceSize + TagSize)..], data[NonceSize..(NonceSize + TagSize)], plain);
+            return Encoding.UTF8.GetString(plain);
+        }));
 
-        public static bool Remove(string key)
-        {
-            lock (gate)
-            {
-                var values = Load();
-                if (!values.Remove(key)) return false;
-                File.WriteAllText(FilePath, JsonSerializer.Serialize(values));
-                return true;
-            }
-        }
+        public static bool Remove(string key) => file.Change(v => v.Remove(key));
     }
 
     public static class FileSystem
