@@ -48,11 +48,11 @@ namespace IxlaRex.Services
             await originalStream.CopyToAsync(ms);
             byte[] imageData = ms.ToArray();
 
-            byte[] stream = await ImageResizer.ResizeImage(imageData, 1000);
+            byte[] resizedImage = await ImageResizer.ResizeImage(imageData, 1000);
 
             using (FileStream newStream = File.OpenWrite(newFile))
             {
-                using MemoryStream ms2 = new(stream);
+                using MemoryStream ms2 = new(resizedImage);
                 await ms2.CopyToAsync(newStream);
             }
             

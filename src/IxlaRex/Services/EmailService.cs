@@ -26,7 +26,7 @@ namespace IxlaRex.Services
                 NotifCorreo notif = new()
                 {
                     Destinatarios = ["calidad@transportes.example", "persona1@transportes.example", "logistica@transportes.example"],
-                    Mensaje = GenerarCuerpoMensajeNotifcicacionAlturaMax(info, alturaMax, pais)
+                    Mensaje = GenerarCuerpoMensajeNotificacionAlturaMax(info, alturaMax, pais)
                 };
 
                 string payload = JsonConvert.SerializeObject(notif);
@@ -43,7 +43,7 @@ namespace IxlaRex.Services
             }
         }
 
-        private string GenerarCuerpoMensajeNotifcicacionAlturaMax(InfoViaje infoViaje, string alturaMax, string pais)
+        private string GenerarCuerpoMensajeNotificacionAlturaMax(InfoViaje infoViaje, string alturaMax, string pais)
         {
             string paisOrigenAlturaMax = infoViaje.PaisOrigenAlturaMax;
             string paisDestinoAlturaMax = infoViaje.PaisDestinoAlturaMax;
@@ -173,7 +173,7 @@ namespace IxlaRex.Services
 
         private ByteArrayContent[] ObtenirContingutImatge(List<String> rutasFotos)
         {
-            List<ByteArrayContent> test = [];
+            List<ByteArrayContent> contenidos = [];
 
             foreach (var ruta in rutasFotos)
             {
@@ -187,10 +187,10 @@ namespace IxlaRex.Services
                     FileName = Path.GetFileName(ruta)
                 };
 
-                test.Add(content);
+                contenidos.Add(content);
             }
 
-            return [.. test];
+            return [.. contenidos];
         }
 
         private string GenerarCuerpoMensaje(InfoViaje infoViaje)

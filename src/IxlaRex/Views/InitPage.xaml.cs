@@ -26,7 +26,7 @@ public partial class InitPage : ContentPage
             progressBar.IsRunning = true;
             lblText.Text = LocalizationResourceManager.Instance["InitApp"].ToString();
            
-            await NavigateToLoginPelviLinList();
+            await NavigateToLoginOrTruckList();
         }
         catch (Exception ex)
         {
@@ -38,7 +38,7 @@ public partial class InitPage : ContentPage
         }
     }
 
-    private async Task NavigateToLoginPelviLinList()
+    private async Task NavigateToLoginOrTruckList()
     {
         App app = Application.Current as App;
         var datosUsuario = await Helper.ObtenerUsuario();

@@ -9,12 +9,12 @@ public partial class TruckTravelLoadDetails : ContentView
 
     private void FechaRealizado_Tapped(object sender, TappedEventArgs e)
     {
-        TruckInfoTravelVM VWInfo = BindingContext as TruckInfoTravelVM;
+        TruckInfoTravelVM viewModel = BindingContext as TruckInfoTravelVM;
 
-        if (VWInfo != null)
+        if (viewModel != null)
         {
-            if (!VWInfo.InfoViaje.Realizado)
-                VWInfo.FechaRealizadoOnFocus();
+            if (!viewModel.InfoViaje.Realizado)
+                viewModel.FechaRealizadoOnFocus();
             else
                 Shell.Current.DisplayAlert(_localizer["LblAlert"], _localizer["ValidationTravelDate"],
                                            _localizer["LblAccept"]);
@@ -23,21 +23,20 @@ public partial class TruckTravelLoadDetails : ContentView
 
     private void SwipeGestureRecognizer_Swiped(object sender, SwipedEventArgs e)
     {
-        TruckInfoTravelVM VWInfo = BindingContext as TruckInfoTravelVM;
+        TruckInfoTravelVM viewModel = BindingContext as TruckInfoTravelVM;
 
-        if (VWInfo != null)
-            VWInfo.OnSwiperContainer(e.Direction);
+        if (viewModel != null)
+            viewModel.OnSwiperContainer(e.Direction);
     }
 
     private async void TextField_Completed(object sender, System.EventArgs e)
     {
-        object BindContext = BindingContext;
-        TruckInfoTravelVM VWInfo = BindContext as TruckInfoTravelVM;
+        TruckInfoTravelVM viewModel = BindingContext as TruckInfoTravelVM;
 
-        if (VWInfo != null)
+        if (viewModel != null)
         {
-            if (VWInfo.InfoViaje.Realizado && ((TextField)sender).IsValid)
-                await VWInfo.GuardarInfoViaje();
+            if (viewModel.InfoViaje.Realizado && ((TextField)sender).IsValid)
+                await viewModel.GuardarInfoViaje();
         }
     }
 }
