@@ -45,7 +45,7 @@ public partial class LoginVM : BaseVM
         if (_accessType == NetworkAccess.Internet)
             await IniciarSesion();
         else
-            await Shell.Current.DisplayAlert("Error", _localizer["ErrInternetConn"].ToString(), "OK");
+            await Shell.Current.DisplayAlert("Error", _localizer["ErrInternetConn"], "OK");
     }
 
     private async Task IniciarSesion()
@@ -75,7 +75,7 @@ public partial class LoginVM : BaseVM
             }
         }
         else
-            await Shell.Current.DisplayAlert("Error", _localizer["ErrRequiredFields"].ToString(), "Ok");
+            await Shell.Current.DisplayAlert("Error", _localizer["ErrRequiredFields"], "Ok");
 
         IsLoading = false;
     }

@@ -60,14 +60,14 @@ public partial class TruckCardsVM : BaseVM
                 TarjetaDTO[] tarjetasDTO = resultado.ConvertirATarjetasDTO();
 
                 if (tarjetasDTO.Length == 0)
-                    LblMessage = _localizer["NoCardsAssociated"].ToString();
+                    LblMessage = _localizer["NoCardsAssociated"];
 
                 TarjetasAgrupadas.Clear();
                 List<TarjetaGroup> agrupacion = tarjetasDTO.GroupBy(t => t.MatriculaVeh).Select(t => new TarjetaGroup(t.Key, t)).ToList();
                 agrupacion.ForEach(TarjetasAgrupadas.Add);
             }
             else
-                await Shell.Current.DisplayAlert("Error", _localizer["ErrInternetConn"].ToString(), "OK");
+                await Shell.Current.DisplayAlert("Error", _localizer["ErrInternetConn"], "OK");
         }
         catch (Exception ex)
         {

@@ -85,7 +85,7 @@ public class TruckAndRouteTests : AppTest
         await LogIn();
         await Screen.Tap("1");
 
-        // the update check (J18) found no update: the page goes on to show the route
+        // the in-app update check found no update: the page goes on to show the route
         Assert.Equal(string.Format(L("TruckRouteTitle"), "4521KLM"), Device.Screen.Page.Title);
         Assert.Equal([
             "C | 2 | SEAT Martorell Campa Norte | Autovía A-2 km 585 | (ic_realizado) | 10/03/2025",

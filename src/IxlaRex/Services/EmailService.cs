@@ -80,7 +80,7 @@ namespace IxlaRex.Services
                 info_adicional += @"
                     <tr>
                         <td><b>Núm. Carga:</b></td>
-                        <td>" + string.Join(",", cochesPorCargaTraslado!.Select(x => x.Title).ToList().ToArray()) + @"</td>
+                        <td>" + string.Join(",", cochesPorCargaTraslado.Select(x => x.Title)) + @"</td>
                     </tr>";
             }
 

@@ -218,7 +218,7 @@ namespace IxlaRex.ViewModels
 
             if (InfoViaje.TipusMov == "C" && MostrarCampoAlturaCarga && !Helper.AlturaCargaValida(InfoViaje.AlturaMax))
             {
-                var msg = string.Format(_localizer["ErrMaxHeight"], 3.80f , 4.52f);
+                var msg = string.Format(_localizer["ErrMaxHeight"], Helper.AlturaCargaMin, Helper.AlturaCargaMax);
                 await Application.Current.MainPage.DisplayAlert("Error", msg, "OK");
                 IsSaving = false;
                 IsLoading = false;

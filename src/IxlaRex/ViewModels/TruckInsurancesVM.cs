@@ -57,7 +57,7 @@ namespace IxlaRex.ViewModels
                     var resultado = await this._servicio.ObtenerSegurosCamion(_app.UsuarioActual, IdCamion);
 
                     if (resultado.Seguros.Length == 0)
-                        LblMessage = _localizer["ZeroInsurances"].ToString();
+                        LblMessage = _localizer["ZeroInsurances"];
                     else
                     {
                         Seguros.Clear();
@@ -68,7 +68,7 @@ namespace IxlaRex.ViewModels
                 }
                 else
                 {
-                    await Shell.Current.DisplayAlert("Error", _localizer["ErrInternetConn"].ToString(), "OK");
+                    await Shell.Current.DisplayAlert("Error", _localizer["ErrInternetConn"], "OK");
                 }
             }
             catch (Exception ex)

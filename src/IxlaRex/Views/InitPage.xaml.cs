@@ -24,7 +24,7 @@ public partial class InitPage : ContentPage
         try
         {
             progressBar.IsRunning = true;
-            lblText.Text = LocalizationResourceManager.Instance["InitApp"].ToString();
+            lblText.Text = LocalizationResourceManager.Instance["InitApp"];
            
             await NavigateToLoginOrTruckList();
         }

@@ -56,7 +56,7 @@ public partial class TruckInfoTravelPage : ContentPage
             // Mostramos la info solo de uno de los dos
             travelDetailsLoad.IsVisible = viewModel.InfoViaje.TipusMov == "C";
 			travelDetailsUnload.IsVisible = viewModel.InfoViaje.TipusMov == "D";
-			txtCarsList.Text = string.Format(_localizer["Cars"].ToString(), viewModel.Transits);
+			txtCarsList.Text = string.Format(_localizer["Cars"], viewModel.Transits);
 
 			carsList.IsVisible = false;
 			SetActiveView();
@@ -77,7 +77,7 @@ public partial class TruckInfoTravelPage : ContentPage
 	{
 		ToolbarItems.Clear();
 
-        bool admin = _app.EsDeTelterix || _app.UsuarioActual.CodUsuario.StartsWith("admin") || _app.UsuarioActual.CodUsuario.Equals("usuario1") ? true : false;
+        bool admin = _app.EsDeTelterix || _app.UsuarioActual.CodUsuario.StartsWith("admin") || _app.UsuarioActual.CodUsuario.Equals("usuario1");
 
         // Añadimos los botones
         var actaInfo = new ToolbarItem { Text = _localizer["InformativeMinute"], Order = ToolbarItemOrder.Secondary, Priority = 1 };

@@ -21,7 +21,7 @@ public partial class TruckCard : ContentView
             if (int.TryParse(appInstance.UsuarioActual.CodUsuario, out int idChofer))
             {
                 // Filtrar solo los datos del chofer logeado
-                var choferLogueado = item.Choferes.Where(c => c.Id == Convert.ToInt32(appInstance.UsuarioActual.CodUsuario)).FirstOrDefault();
+                var choferLogueado = item.Choferes.Where(c => c.Id == idChofer).FirstOrDefault();
                 lblChoferes.Text = choferLogueado != null ? choferLogueado.Descripcio : string.Join(", ", item.Choferes.Select(c => c.Descripcio));
             }
             else

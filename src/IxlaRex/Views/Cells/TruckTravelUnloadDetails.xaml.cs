@@ -32,13 +32,11 @@ public partial class TruckTravelUnloadDetails : ContentView
 
     private async void TextField_Completed(object sender, EventArgs e)
     {
-		var bindingContext = BindingContext;
-
-        if (bindingContext is TruckInfoTravelVM viajeVM)
+        if (BindingContext is TruckInfoTravelVM viajeVM)
         {
 			if (viajeVM.InfoViaje.Realizado)
 			{
-				if (((TextField)sender).IsValid == true)
+				if (((TextField)sender).IsValid)
 					await viajeVM.GuardarInfoViaje();
 			}
         }

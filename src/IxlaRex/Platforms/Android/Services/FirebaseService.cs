@@ -29,7 +29,7 @@ public class FirebaseService : FirebaseMessagingService
         if (message == null) return;
         if (message.GetNotification() == null) SendNotification(message.Data);
         else SendNotification(message.GetNotification()?.Body, message.GetNotification()?.Title, message.Data);
-        Task.Run(() => { var service = new GFService().ActualizarHistorialNotificaciones(Preferences.Get(TOKEN_KEY, string.Empty));});
+        Task.Run(() => new GFService().ActualizarHistorialNotificaciones(Preferences.Get(TOKEN_KEY, string.Empty)));
     }
 
     private void SendNotification(IDictionary<string, string> data)
