@@ -1,25 +1,6 @@
 using Microsoft.Maui.Controls.Xaml;
 using IxlaRex.Models;
 using IxlaRex.ViewModels;
-#if ANDROID
-using Android.App;
-using Android.Content;
-using Android.OS;
-using Android.Runtime;
-using Android.Views;
-using Android.Widget;
-using Android.Icu.Util;
-using AndroidX.AppCompat.App;
-using AndroidX.Core.App;
-using AndroidX.Core.Content;
-using AndroidX.RecyclerView.Widget;
-using AndroidX.ConstraintLayout.Widget;
-using AndroidX.DrawerLayout.Widget;
-using aAppCompat = AndroidX.AppCompat.App.AppCompatActivity;
-using Android.Graphics;
-using Android.Views.InputMethods;
-using Android.Graphics.Drawables;
-#endif
 
 namespace IxlaRex.Views.Cells;
 
